@@ -14,7 +14,7 @@ namespace WrapperService
 
     public class ChxBKEFDAAccessPermission : IChxBKEFDAAccessPermission
     {
-        public const uint Refused = 1;
+        internal const uint Refused = 1;
 
         public uint CheckAccessPermission(uint nFunctionType, ushort nProgID, uint nActionID, uint nMsgOut, string projectName, string stationName, string fileName) => Refused;
     }

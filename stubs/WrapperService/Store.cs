@@ -7,7 +7,7 @@ namespace WrapperService
     using System.Linq;
     using System.Runtime.Serialization;
 
-    public static class Store
+    internal static class Store
     {
         public static string Data { get; set; }
 
