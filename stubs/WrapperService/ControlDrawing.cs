@@ -52,9 +52,10 @@ namespace WrapperService
 
         private T Read<T>(T missing, string operation, object[] key)
         {
-            if (!File.Exists(Store.FileOf(operation, key)))
+            string file = Store.FileOf(operation, key);
+            if (!File.Exists(file))
             {
-                lastError = Store.FileOf(operation, key) + " is missing";
+                lastError = file + " is missing";
             }
 
             return Store.Read(missing, operation, key);

@@ -12,7 +12,7 @@ namespace WrapperService
         public static string Data { get; set; }
 
         /// <summary>
-        /// DATA/<each part of the key>; a rooted part is taken as it is (Path.Combine does that).
+        /// DATA/each part of the key; a rooted part is taken as it is (Path.Combine does that).
         /// </summary>
         public static string Folder(params object[] key)
         {
@@ -39,12 +39,13 @@ namespace WrapperService
         /// </summary>
         public static T Read<T>(T missing, string operation, params object[] key)
         {
-            if (key.Contains(null) || !File.Exists(FileOf(operation, key)))
+            string file = key.Contains(null) ? null : FileOf(operation, key);
+            if (file == null || !File.Exists(file))
             {
                 return missing;
             }
 
-            using (var stream = File.OpenRead(FileOf(operation, key)))
+            using (var stream = File.OpenRead(file))
             {
                 return (T)new DataContractSerializer(typeof(T)).ReadObject(stream);
             }
