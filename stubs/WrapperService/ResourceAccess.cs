@@ -29,7 +29,7 @@ namespace WrapperService
         public void Close(string sessionKey)
         {
             string project;
-            Sessions.TryRemove(sessionKey, out project);
+            Sessions.TryRemove(sessionKey ?? string.Empty, out project);
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace WrapperService
         internal static string Project(string sessionKey)
         {
             string project;
-            Sessions.TryGetValue(sessionKey, out project);
+            Sessions.TryGetValue(sessionKey ?? string.Empty, out project);
             return project;
         }
     }

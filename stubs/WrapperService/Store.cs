@@ -67,7 +67,7 @@ namespace WrapperService
         public static bool Write<T>(T value, string operation, params object[] key)
         {
             string folder = Folder(key);
-            if (!Directory.Exists(Path.GetDirectoryName(folder)))
+            if (!Directory.Exists(Path.GetDirectoryName(folder.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar))))
             {
                 return false;
             }

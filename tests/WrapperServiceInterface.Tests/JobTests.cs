@@ -270,6 +270,7 @@ namespace WrapperServiceInterface.Tests
             File.WriteAllText(Path.Combine(typ, "TYPS.txt"), "TYPS");
             Assert.Equal("TYPS", typicals.ReadTYPS(typ).Typs);
             Assert.NotEqual(0u, typicals.WriteTypFile(Path.Combine(data, "none", "J15"), typical));
+            Assert.Equal(0u, typicals.WriteTypFile(Path.Combine(data, "J15new") + Path.DirectorySeparatorChar, typical));
         }
 
         [Fact]
@@ -321,7 +322,10 @@ namespace WrapperServiceInterface.Tests
         public void J18ProjectResources()
         {
             var project = service.Channel<IChxProjectAccessor>();
-            Assert.Null(project.Open("none", true));
+            string none = project.Open("none", true);
+            Assert.Null(none);
+            Assert.Null(project.ReadLines(none));
+            project.Close(none);
             var lines = service.Put(service.Make<List<ChxLine>>(), "ReadLines", "J18");
             var controllers = service.Put(service.Make<List<ChxController>>(), "ReadControllers", "J18", lines[1].ID);
             var constants = service.Put(service.Make<Dictionary<long, string>>(), "ReadControllerTypeConstants", "J18");
