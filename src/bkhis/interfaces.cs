@@ -111,7 +111,6 @@ namespace Welbetor.IA.iPCS.ChronusENG.Client.WrapperServiceInterface.BKEFcsMatri
 namespace Welbetor.IA.iPCS.ChronusENG.Client.WrapperServiceInterface.BKEFcsMatrixEpa
 {
     using System.Runtime.Serialization;
-    using BKEFcsMatrixEpa;
 
     /// <summary>
     /// Pairs a numeric status code with the table numbers. MatrixEpaInfo is not set by default and
